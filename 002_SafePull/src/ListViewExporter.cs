@@ -39,9 +39,7 @@ namespace SafePull
 
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    ListViewExporter exporter = new ListViewExporter(LV, sfd.FileName);
-
-                    if(exporter.ExportAsText(delimeter))
+                    if(ExportAsText(LV, delimeter, sfd.FileName))
                     {
                         DialogResult r = CustomMessager.ShowMessage(
                            MessageCategory.YesNo, 
@@ -61,6 +59,14 @@ namespace SafePull
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Writes the list as text to the path; false when the write fails.
+        /// </summary>
+        public static bool ExportAsText(SmartListView LV, string delimeter, string path)
+        {
+            return new ListViewExporter(LV, path).ExportAsText(delimeter);
         }
 
         /// <summary>
@@ -149,32 +155,11 @@ namespace SafePull
 
                 if (sfd.ShowDialog() == DialogResult.OK)
                 {
-                    bool success = true;
+                    bool success = ExportAsXML(LV, sfd.FileName);
 
-                    try
+                    if (!success)
                     {
-                        // false means the file is overwritten, not appended to.
-                        using (StreamWriter sw = new StreamWriter(sfd.FileName, false))
-                        {
-                            sw.WriteLine(Exporter.GenerateWorkbook());
-                            sw.WriteLine(Exporter.GenerateWorksheet("Data Export"));
-                            sw.WriteLine(Exporter.GenerateColumns(LV.Columns.Count));
-
-                            sw.WriteLine(Exporter.ListViewToXML(LV));
-
-                            sw.WriteLine(Exporter.TerminateWorksheet());
-                            sw.WriteLine(Exporter.TerminateWorkbook());
-
-                            sw.Close();
-                        }
-                    }
-
-                    catch (Exception e)
-                    {
-                        MessageHandler.AppendToErrorMessage(e.Message);
                         ErrorDialog ed = new ErrorDialog("Export Error", icon);
-
-                        success = false;
                     }
 
                     if (success)
@@ -201,6 +186,38 @@ namespace SafePull
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Writes the list as an XML spreadsheet to the path; false when the write fails.
+        /// </summary>
+        public static bool ExportAsXML(SmartListView LV, string path)
+        {
+            try
+            {
+                // false means the file is overwritten, not appended to.
+                using (StreamWriter sw = new StreamWriter(path, false))
+                {
+                    sw.WriteLine(Exporter.GenerateWorkbook());
+                    sw.WriteLine(Exporter.GenerateWorksheet("Data Export"));
+                    sw.WriteLine(Exporter.GenerateColumns(LV.Columns.Count));
+
+                    sw.WriteLine(Exporter.ListViewToXML(LV));
+
+                    sw.WriteLine(Exporter.TerminateWorksheet());
+                    sw.WriteLine(Exporter.TerminateWorkbook());
+
+                    sw.Close();
+                }
+            }
+
+            catch (Exception e)
+            {
+                MessageHandler.AppendToErrorMessage(e.Message);
+                return false;
+            }
+
+            return true;
         }
     }
 }

@@ -2,8 +2,8 @@ namespace SafePull
 {
     public class URL
     {
-        //Web address of the manufacturer
-        public static string BaseURL = "https://www.raldevex.example/";
+        //Web address of the manufacturer, unless the config's appSettings key BaseURL names another
+        public static string BaseURL = System.Configuration.ConfigurationManager.AppSettings["BaseURL"] ?? "https://www.raldevex.example/";
 
         /// <summary>
         /// Built from BaseURL when the type initialises, so later changes to BaseURL do not reach

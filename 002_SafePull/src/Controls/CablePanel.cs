@@ -37,6 +37,7 @@ namespace SafePull.Controls
                 SmartControls.DataType.Text,
                 SmartControls.DataType.Text,
                 SmartControls.DataType.Text,
+                SmartControls.DataType.Text,
                 SmartControls.DataType.Int,
                 SmartControls.DataType.Decimal,
                 SmartControls.DataType.Decimal,

@@ -62,7 +62,7 @@ namespace SafePull.Forms
         /// </summary>
         public override string GetText()
         {
-            return tbCableSize.Text + tbDescriptor.Text + tbVoltage.Text + cbActive.Checked.ToString() +
+            return tbCableSize.Text + tbDescriptor.Text + tbNumConductors.Text + tbVoltage.Text + cbActive.Checked.ToString() +
                    tbSpecification.Text + tbWPF.Text + tbOD.Text + tbMaterial.Text;
         }
 

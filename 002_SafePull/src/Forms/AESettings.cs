@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SmartControls;
-using SafePull.Controllers;
 using SafePull.Model;
 using ErrorHandler;
 using ProductRegistration;

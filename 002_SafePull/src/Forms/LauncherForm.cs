@@ -2,7 +2,6 @@ using Debugger;
 using ErrorHandler;
 using ProductRegistration;
 using SmartControls;
-using SafePull.Controllers;
 using Splash;
 using System;
 using System.Threading;

@@ -33,7 +33,7 @@ namespace SafePull.Model
 
         public BendStep(string description, byte bendAngle, float cof, bool active, int recordKey) : base(description, cof, active, recordKey)
         {
-            StepType = (byte)StepTypes.Bend;
+            StepType = (byte)STEP_TYPE.BEND;
             BendAngle = bendAngle;
         }
 

@@ -161,8 +161,7 @@ namespace SafePull.Model
                     ((WireSize)PullDashboard.WireSizeManager.GetBaseRecord(WireSizeKey)).TradeSize,
                     NumberOfConductors.ToString(),
                     WeightPerFoot.ToString(),
-                    OuterDiameter.ToString(),
-                    Active.ToString()
+                    OuterDiameter.ToString()
                 });
 
             vals.AddRange(base.ToStringList());

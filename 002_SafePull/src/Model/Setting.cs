@@ -63,6 +63,26 @@ namespace SafePull.Model
             }
         }
         /// <summary>
+        /// the recently used files, newest first
+        /// </summary>
+        public string[] RecentFileList
+        {
+            get
+            {
+                return RecentFiles.Split(new string[] { rfDelimeter }, StringSplitOptions.RemoveEmptyEntries);
+            }
+        }
+        /// <summary>
+        /// puts the file first in the recent files, once
+        /// </summary>
+        public void AddRecentFile(string path)
+        {
+            System.Collections.Generic.List<string> files = new System.Collections.Generic.List<string>(RecentFileList);
+            files.Remove(path);
+            files.Insert(0, path);
+            RecentFiles = string.Join(rfDelimeter, files);
+        }
+        /// <summary>
         /// the character used for exporting tables
         /// </summary>
         public string ExportDelimeter
