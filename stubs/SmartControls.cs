@@ -234,6 +234,16 @@ namespace SmartControls
             set { ListViewItemSorter = value ? Sorter : null; }
         }
 
+        /// <summary>
+        /// Items added before the list had a handle are sorted once it has one.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (SortOnAdd)
+                Sort();
+        }
+
         public ListViewItem GenerateLVI(string[] values)
         {
             return new ListViewItem(values);

@@ -141,9 +141,18 @@ namespace SafePull.Tests
             panel.FillLV(true);
             MethodInfo columnClick = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic);
 
-            for (int column = 0; column < panel.ListView.Columns.Count; column++)
-                columnClick.Invoke(panel.ListView, new object[] { new ColumnClickEventArgs(column) });
+            // A list sorts only once it is on screen.
+            using (Form host = new Form())
+            {
+                host.Controls.Add(panel);
+                host.Show();
+                for (int column = 0; column < panel.ListView.Columns.Count; column++)
+                    columnClick.Invoke(panel.ListView, new object[] { new ColumnClickEventArgs(column) });
 
+                string[] weights = panel.ListView.Items.Cast<ListViewItem>().Select(item => item.SubItems[7].Text).ToArray();
+                columnClick.Invoke(panel.ListView, new object[] { new ColumnClickEventArgs(7) });
+                Assert.Equal(weights.OrderBy(weight => float.Parse(weight)), panel.ListView.Items.Cast<ListViewItem>().Select(item => item.SubItems[7].Text));
+            }
             Assert.Equal(SmartControls.DataType.Text, panel.ListView.Sorter.DataTypes[5]);
         }
 

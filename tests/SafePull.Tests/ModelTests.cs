@@ -67,6 +67,13 @@ namespace SafePull.Tests
             Assert.Equal(steps[1].SWBP, pull.SWBP);
             Assert.Equal((float)Math.Round(leaving), pull.TensionRequired);
             Assert.Equal(300f * 34.5f / 12, pull.MaxSWBP);
+
+            // Without steps nothing is required.
+            pull.RemoveStep(2, false);
+            pull.RemoveStep(1, false);
+            Assert.Empty(pull.Steps);
+            Assert.Equal(0f, pull.TensionRequired);
+            Assert.Equal(0f, pull.SWBP);
         }
 
         [Fact]

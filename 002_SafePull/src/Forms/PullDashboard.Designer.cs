@@ -484,10 +484,10 @@ namespace SafePull.Forms
             // 
             // rbPull
             // 
-            this.rbPull.AutoSize = true;
             this.rbPull.Checked = true;
             this.rbPull.Location = new System.Drawing.Point(12, 56);
             this.rbPull.Name = "rbPull";
+            this.rbPull.Size = new System.Drawing.Size(62, 24);
             this.rbPull.TabIndex = 2;
             this.rbPull.TabStop = true;
             this.rbPull.Text = "Pull";
@@ -495,9 +495,9 @@ namespace SafePull.Forms
             // 
             // rbBend
             // 
-            this.rbBend.AutoSize = true;
             this.rbBend.Location = new System.Drawing.Point(12, 84);
             this.rbBend.Name = "rbBend";
+            this.rbBend.Size = new System.Drawing.Size(62, 24);
             this.rbBend.TabIndex = 3;
             this.rbBend.Text = "Bend";
             // 

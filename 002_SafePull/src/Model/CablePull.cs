@@ -261,14 +261,12 @@ namespace SafePull.Model
                 SWBPExceeded = false;
                 SWBPWarningExceeded = false;
 
-                // With no steps, the flags are cleared but SWBP and TensionRequired keep the
-                // values they had before.
+                // Reset max SWBP and TensionRequired
+                this.SWBP = 0;
+                this.TensionRequired = 0;
+
                 if (this.Records.Count > 1)
                 {
-                    // Reset max SWBP and TensionRequired
-                    this.SWBP = 0;
-                    this.TensionRequired = 0;
-
                     // Starts at 1 to discount the Settings key
                     for (int i = 1; i < this.Records.Count; i++)
                     {
