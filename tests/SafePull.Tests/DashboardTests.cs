@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using FileManager;
 using SafePull.Controls;
 using SafePull.Forms;
 using SafePull.Model;
@@ -271,9 +270,7 @@ namespace SafePull.Tests
             _dashboard.OpenPull(first);
             Assert.Equal(new[] { first, second }, PullDashboard.CurrentSetting.RecentFileList.Take(2));
 
-            RecordSet saved = new RecordSet(Path.Combine(TestSupport.DataFolder, "Settings.dat"), new[] { "Settings.dat" }, 4);
-            Assert.True(saved.LoadRecords());
-            Assert.Equal(PullDashboard.CurrentSetting.RecentFiles, new Setting(saved.GetRecord(0)).RecentFiles);
+            Assert.Equal(PullDashboard.CurrentSetting.RecentFiles, TestSupport.SavedSetting().RecentFiles);
 
             ToolStripMenuItem recent = Get<ToolStripMenuItem>("miRecentFiles");
             TestSupport.Click(_dashboard, "miFile_DropDownOpening");

@@ -1,11 +1,9 @@
 using System;
-using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using FileManager;
 using SafePull.Forms;
 using SafePull.Model;
 using SmartControls;
@@ -73,9 +71,7 @@ namespace SafePull.Tests
                     Assert.DoesNotContain("Warning", results.Text);
                 }
 
-                RecordSet file = new RecordSet(Path.Combine(TestSupport.DataFolder, "Settings.dat"), new[] { "Settings.dat" }, 4);
-                Assert.True(file.LoadRecords());
-                Setting read = new Setting(file.GetRecord(0));
+                Setting read = TestSupport.SavedSetting();
                 Assert.True(read.KeepInForeground);
                 Assert.True(read.AutoSave);
                 Assert.False(read.RecentFilesEnabled);

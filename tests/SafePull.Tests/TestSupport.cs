@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
+using FileManager;
 using ProductRegistration;
 using SafePull.Forms;
 using SafePull.Model;
@@ -79,27 +80,33 @@ namespace SafePull.Tests
 
         public static T Field<T>(object owner, string name)
         {
-            for (Type type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null)
-                    return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
+            return (T)FindField(owner, name).GetValue(owner);
         }
 
         public static void SetField(object owner, string name, object value)
+        {
+            FindField(owner, name).SetValue(owner, value);
+        }
+
+        private static FieldInfo FindField(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
             {
                 FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                 if (field != null)
-                {
-                    field.SetValue(owner, value);
-                    return;
-                }
+                    return field;
             }
             throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>
+        /// The settings as saved in Settings.dat.
+        /// </summary>
+        public static Setting SavedSetting()
+        {
+            RecordSet saved = new RecordSet(Path.Combine(DataFolder, "Settings.dat"), new[] { "Settings.dat" }, 4);
+            Assert.True(saved.LoadRecords());
+            return new Setting(saved.GetRecord(0));
         }
 
         /// <summary>
