@@ -155,6 +155,17 @@ namespace SafePull.Tests
         }
 
         [Fact]
+        public void AStepPastItsFieldsLimitsIsRefused()
+        {
+            NewPull(_cable.RecordKey, "1");
+            AddPull("flat", "100", "0");
+
+            Assert.Contains("Bend Angle is not valid.", TestSupport.Dismiss(() => AddBend("too far", 200)));
+            Assert.Equal(1, Pull.StepCount);
+            Assert.Equal("flat", Column(4));
+        }
+
+        [Fact]
         public void NewPullNeedsACableAndValidInputs()
         {
             string shown = TestSupport.Dismiss(() => NewPull(-5, "1"));

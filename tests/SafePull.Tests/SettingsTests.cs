@@ -87,6 +87,19 @@ namespace SafePull.Tests
         }
 
         [Fact]
+        public void AnEmptySafetyFactorIsRefusedByApply()
+        {
+            using (AESettings settings = new AESettings())
+            {
+                settings.Show();
+                TestSupport.Field<SmartDoubleField>(settings, "tbSafetyFactor").Text = "";
+
+                Assert.Contains("Pull Safety Factor is not valid.", TestSupport.Dismiss(() => TestSupport.Click(settings, "btnApply_Click")));
+                Assert.Equal(DialogResult.None, settings.DialogResult);
+            }
+        }
+
+        [Fact]
         public void UpdateCheckReportsCurrentNewerOrFailed()
         {
             SynchronizationContext previous = SynchronizationContext.Current;

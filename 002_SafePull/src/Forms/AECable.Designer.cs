@@ -282,7 +282,7 @@ namespace SafePull.Forms
             // 
             // tbVoltage
             // 
-            this.tbVoltage.Descriptor = "Material";
+            this.tbVoltage.Descriptor = "Voltage";
             this.tbVoltage.InvalidColor = System.Drawing.Color.Empty;
             this.tbVoltage.Location = new System.Drawing.Point( 13, 118 );
             this.tbVoltage.MinLength = 0;

@@ -222,7 +222,7 @@ namespace SafePull.Forms
             // 
             // tbDelimeter
             // 
-            this.tbDelimeter.Descriptor = "Descriptor";
+            this.tbDelimeter.Descriptor = "Text Export Delimeter";
             this.tbDelimeter.InvalidColor = System.Drawing.Color.Empty;
             this.tbDelimeter.Location = new System.Drawing.Point(134, 235);
             this.tbDelimeter.MaxLength = 5;
@@ -291,7 +291,7 @@ namespace SafePull.Forms
             this.tbSafetyFactor.MinValue = 0D;
             this.tbSafetyFactor.Name = "tbSafetyFactor";
             this.tbSafetyFactor.RegexPattern = null;
-            this.tbSafetyFactor.Required = false;
+            this.tbSafetyFactor.Required = true;
             this.tbSafetyFactor.Resizeable = false;
             this.tbSafetyFactor.Size = new System.Drawing.Size(47, 23);
             this.tbSafetyFactor.TabIndex = 30;

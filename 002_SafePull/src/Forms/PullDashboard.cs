@@ -256,6 +256,12 @@ namespace SafePull.Forms
         /// </summary>
         public void AddStep()
         {
+            if (!ValidateControls())
+            {
+                new ErrorDialog("Invalid Input", Icon);
+                return;
+            }
+
             try
             {
                 if ((rbPull.Checked ? ppStep.PanelText : bpStep.PanelText) == "")

@@ -60,7 +60,7 @@ namespace SafePull.Forms
             // 
             // tbPullLength
             // 
-            this.tbPullLength.Descriptor = "Bend Angle";
+            this.tbPullLength.Descriptor = "Pull Length";
             this.tbPullLength.InvalidColor = Color.Yellow;
             this.tbPullLength.Location = new Point( 122, 3 );
             this.tbPullLength.MaxLength = 5;

@@ -502,14 +502,14 @@ namespace SafePull.Model
             text += "Conduit Size (in.): " + this.Configuration.Conduit.ConduitSize.ToString() + Environment.NewLine;
             text += "Percent Fill: " + this.Configuration.PercentFill.ToString() + Environment.NewLine;
             text += "Cable Clearance (in.): " + this.Configuration.CableClearance.ToString() + Environment.NewLine;
-            text += "Bending Radius (in.)" + this.Configuration.Conduit.InnerBendingRadius.ToString() + Environment.NewLine;
+            text += "Bending Radius (in.): " + this.Configuration.Conduit.InnerBendingRadius.ToString() + Environment.NewLine;
             text += "Global COF: " + this.Configuration.GlobalCOF.ToString() + Environment.NewLine;
             text += "Global WCF: " + this.Configuration.WCF.ToString() + Environment.NewLine;
             text += Environment.NewLine;
 
             text += "Pull Safety Factor: " + Forms.PullDashboard.CurrentSetting.SafetyFactor.ToString() + Environment.NewLine;
-            text += "Maximum Allowable Pulling Tension (lbs.)" + this.Configuration.Cable.MaximumAllowableTension.ToString() + Environment.NewLine;
-            text += "Maximum Allowable SWBP (lbs./ft.)" + this.MaxSWBP.ToString() + Environment.NewLine;
+            text += "Maximum Allowable Pulling Tension (lbs.): " + this.Configuration.Cable.MaximumAllowableTension.ToString() + Environment.NewLine;
+            text += "Maximum Allowable SWBP (lbs./ft.): " + this.MaxSWBP.ToString() + Environment.NewLine;
 
             if (TensionRequired > Configuration.Cable.MaximumAllowableTension)
             {
