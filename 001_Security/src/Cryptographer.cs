@@ -194,13 +194,14 @@ namespace Security
         /// <param name="unsecure">the string to make secure</param>
         /// <param name="passphrase">the passphrase to encrypt with</param>
         /// <param name="fileversion">file version here, but it should always been the latest</param>
-        /// <returns>base64 encoded string</returns>
+        /// <returns>base64 encoded string, or null when the passphrase is longer than the key length</returns>
         public string GenerateSecureString(string unsecure, string passphrase, int fileversion)
         {
             byte[] key = ByteEncoding.GetBytes(passphrase);
             byte[] result = null;
             byte[] IV = null;
-            EncryptPayload(key, ref IV, ByteEncoding.GetBytes(unsecure), ref result, fileversion);
+            if (!EncryptPayload(key, ref IV, ByteEncoding.GetBytes(unsecure), ref result, fileversion))
+                return null;
             byte[] combined = new byte[IV.Length + result.Length];
             for (int i = 0; i < IV.Length; i++)
                 combined[i] = IV[i];
@@ -355,7 +356,8 @@ namespace Security
             return true;
         }
         /// <summary>
-        /// decryption piece of the simple encryption scheme/algo. Pretty basic.
+        /// decryption piece of the simple encryption scheme/algo. Pretty basic.  Returns false and
+        /// sets ErrorMessage if anything fails.
         /// </summary>
         /// <param name="inputFile">the encrypted file</param>
         /// <param name="IV">the IV used for encryption</param>
@@ -379,15 +381,18 @@ namespace Security
                             using (CryptoStream c = new CryptoStream(m, t, CryptoStreamMode.Read))
                             {
                                 decrypted = new byte[encrypted.Length];
-                                c.Read(decrypted, 0, decrypted.Length);
+                                int length = 0, read;
+                                while ((read = c.Read(decrypted, length, decrypted.Length - length)) > 0)
+                                    length += read;
+                                Array.Resize(ref decrypted, length);
                             }
                         }
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                //too bad.
+                ErrorMessage = ex.Message + ": " + ex.StackTrace;
                 return false;
             }
             return true;
@@ -457,7 +462,7 @@ namespace Security
             payload = GenerateSecureString(payload, "PLACEHOLDER_SECRET_2", 1);
             bool success = EncryptPayload(ByteEncoding.GetBytes(keys[0]), ref IV, ByteEncoding.GetBytes(payload), ref encrypted, CurrentVersion);
             byte[] twoFactorAuth = new byte[] { 0 };
-            if (keys.Length > 1)
+            if (success && keys.Length > 1)
             {
                 byte[] tmp = new byte[encrypted.Length];
                 encrypted.CopyTo(tmp, 0);
@@ -582,7 +587,10 @@ namespace Security
                         using (CryptoStream c = new CryptoStream(m, tfrm, CryptoStreamMode.Read))
                         {
                             decrypted = new byte[encrypted.Length];
-                            c.Read(decrypted, 0, decrypted.Length);
+                            int length = 0, read;
+                            while ((read = c.Read(decrypted, length, decrypted.Length - length)) > 0)
+                                length += read;
+                            Array.Resize(ref decrypted, length);
                         }
                     }
                 }
@@ -637,7 +645,10 @@ namespace Security
                 using (CryptoStream c = new CryptoStream(m, t, CryptoStreamMode.Read))
                 {
                     decrypted = new byte[encrypted.Length];
-                    c.Read(decrypted, 0, decrypted.Length);
+                    int length = 0, read;
+                    while ((read = c.Read(decrypted, length, decrypted.Length - length)) > 0)
+                        length += read;
+                    Array.Resize(ref decrypted, length);
                 }
             }
             return decrypted;
@@ -720,14 +731,12 @@ namespace Security
                         if (keys.Length > 1)
                         {
                             success = DecryptPayload(encrypted, ByteEncoding.GetBytes(keys[1]), IV, ref output, fileversion);
-                            TrimTrailingNullBytes(ref output);
                             encrypted = new byte[output.Length];
                             output.CopyTo(encrypted, 0);
                         }
                         if (success)
                         {
                             success = DecryptPayload(encrypted, ByteEncoding.GetBytes(keys[0]), IV, ref output, fileversion);
-                            TrimTrailingNullBytes(ref output);
                         }
                         else
                         {

@@ -85,9 +85,9 @@ namespace SafePull.Tests
             pull.AddStep(new BendStep("45", 45, 0.4f, true, pull.NextKey));
 
             List<Step> steps = pull.Steps;
-            // Cradle: WCF = 1 / sqrt(1 - (d / (D - d))^2) with d = 1 and D = 3.
+            // Cradle: WCF = 1 + 4/3 (d / (D - d))^2 with d = 1 and D = 3.
             float wcf = pull.Configuration.WCF;
-            Assert.Equal((float)Math.Round(1 / Math.Sqrt(1 - 0.25), 3), wcf);
+            Assert.Equal((float)Math.Round(1 + 4.0 / 3 * 0.25, 3), wcf);
 
             // Rise 30 over 50: sin 0.6, cos 0.8; up adds weight x length x (sin + COF cos).
             float up = (float)Math.Round(wcf * 2 * 50 * (0.6 + 0.5 * 0.8), 2);
@@ -119,6 +119,11 @@ namespace SafePull.Tests
             pull.AddStep(new PullStep("long", 0, 1000, 0.5f, true, pull.NextKey));
             Assert.Equal(5110f, pull.Steps.Last().CumulativeTension);
             Assert.Contains("Danger - The tension required to perform this pull exceeds the maximum", pull.GetText());
+
+            // Read again from its file, before its steps are listed, the pull reports the same danger.
+            pull.SaveRecords();
+            Assert.Contains("Danger - The tension required to perform this pull exceeds the maximum", new CablePull(pull.FilePath).GetText());
+            Assert.Contains("Danger - The tension required to perform this pull exceeds the maximum", new CablePull(pull.FilePath).GetXML());
         }
 
         [Fact]

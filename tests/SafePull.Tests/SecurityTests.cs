@@ -76,11 +76,40 @@ namespace SafePull.Tests
         {
             Cryptographer cryptographer = new Cryptographer(4);
             string encrypted = TestSupport.TempFile(".enc");
-            Assert.True(cryptographer.EncryptFile(WriteContent(), encrypted, "pass phrase"));
+            // A file may end in zero bytes, and they come back too.
+            byte[] content = Content.Concat(new byte[2]).ToArray();
+            string path = TestSupport.TempFile(".bin");
+            File.WriteAllBytes(path, content);
+            Assert.True(cryptographer.EncryptFile(path, encrypted, "pass phrase"));
 
             Assert.False(Cryptographer.FileUsesTwoFactor(encrypted));
             byte[] output = null;
             Assert.True(cryptographer.DecryptFile(encrypted, new[] { "pass phrase" }, ref output));
+            Assert.Equal(content, output);
+        }
+
+        [Fact]
+        public void TwoKeyFileWhoseInnerLayerEndsInAZeroByteReadsBack()
+        {
+            Cryptographer cryptographer = new Cryptographer(4);
+            string[] keys = { "first", "second" };
+            string path = TestSupport.TempFile(".dat");
+            Assert.True(cryptographer.EncryptAndWriteToFile(path, keys, "<records/>"));
+
+            // The first IV whose inner layer, the content under the first key, ends in a zero byte.
+            byte[] iv = null, inner = null, outer = null;
+            for (int n = 0; inner == null || inner.Last() != 0; n++)
+            {
+                iv = BitConverter.GetBytes(n).Concat(new byte[12]).ToArray();
+                Assert.True(cryptographer.EncryptPayload(Encoding.UTF8.GetBytes(keys[0]), ref iv, Content, ref inner, 1));
+            }
+            Assert.True(cryptographer.EncryptPayload(Encoding.UTF8.GetBytes(keys[1]), ref iv, inner, ref outer, 1));
+            // The file keeps its header (version, two factor flag, hash length, hash) and takes these IV and bytes.
+            byte[] file = File.ReadAllBytes(path);
+            File.WriteAllBytes(path, file.Take(4 + BitConverter.ToInt16(file, 2)).Concat(iv).Concat(outer).ToArray());
+
+            byte[] output = null;
+            Assert.True(cryptographer.DecryptFile(path, keys, ref output));
             Assert.Equal(Content, output);
         }
 
@@ -92,7 +121,7 @@ namespace SafePull.Tests
 
             Assert.NotEqual(Content, File.ReadAllBytes(encrypted));
             Assert.True(Cryptographer.SimpleDecryptFile(encrypted, Convert.FromBase64String(iv), Convert.FromBase64String(key), out byte[] decrypted));
-            Assert.Equal(Content, decrypted.Take(Content.Length));
+            Assert.Equal(Content, decrypted);
             Assert.False(Cryptographer.SimpleEncryptFile(encrypted + ".missing", encrypted, out key, out iv));
             Assert.NotNull(Cryptographer.ErrorMessage);
         }
@@ -105,7 +134,7 @@ namespace SafePull.Tests
                 byte[] encrypted = Cryptographer.AES_EncryptPayload(aes, Content);
 
                 Assert.NotEqual(Content, encrypted.Take(Content.Length));
-                Assert.Equal(Content, Cryptographer.AES_DecryptPayload(aes, encrypted).Take(Content.Length));
+                Assert.Equal(Content, Cryptographer.AES_DecryptPayload(aes, encrypted));
             }
         }
 

@@ -100,7 +100,7 @@ namespace SafePull.Forms
             this.tbDeltaY.Descriptor = "Delta Y";
             this.tbDeltaY.InvalidColor = Color.Yellow;
             this.tbDeltaY.Location = new Point( 122, 32 );
-            this.tbDeltaY.MaxLength = 5;
+            this.tbDeltaY.MaxLength = 6;
             this.tbDeltaY.MaxValue = 32767;
             this.tbDeltaY.MinLength = 1;
             this.tbDeltaY.MinValue = -32767;

@@ -437,9 +437,8 @@ namespace SafePull.Model
             pdfDoc.Add(new Paragraph("Maximum Allowable Pulling Tension (lbs.): " + this.Configuration.Cable.MaximumAllowableTension.ToString()));
             pdfDoc.Add(new Paragraph("Maximum Allowable SWBP (lbs./ft.): " + this.MaxSWBP.ToString()));
 
-            // TensionRequired and the SWBP flags are set by the Steps getter, which this method
-            // reads later. These checks use the values from the last read of Steps before this
-            // call.
+            // Reading Steps recalculates TensionRequired and the SWBP flags that these checks use.
+            List<Step> steps = this.Steps;
             if (TensionRequired > Configuration.Cable.MaximumAllowableTension)
             {
                 pdfDoc.Add(new Paragraph("Danger - The tension required to perform this pull exceeds the maximum tension that can be safely applied to this cable. Redesign the pull."));
@@ -458,8 +457,7 @@ namespace SafePull.Model
                 pdfDoc.Add(new Paragraph("Warning - The sidewall bearing pressure applied to this cable exceeds " + (Forms.PullDashboard.CurrentSetting.SafetyFactor * 100).ToString() + "% of the maximum that can be safely applied. Redesign the pull."));
             }
 
-            // Each read of Steps recalculates the pull and refreshes the totals used above.
-            foreach (Step step in this.Steps)
+            foreach (Step step in steps)
             {
                 pdfDoc.Add(step.GetPDFTable());
                 pdfDoc.Add(new Paragraph(""));
@@ -469,8 +467,7 @@ namespace SafePull.Model
         }
 
         /// <summary>
-        /// This builds the same report as PrintPDF as plain text, with the same dependence on an
-        /// earlier read of Steps.
+        /// This builds the same report as PrintPDF as plain text.
         /// </summary>
         public string GetText()
         {
@@ -511,6 +508,7 @@ namespace SafePull.Model
             text += "Maximum Allowable Pulling Tension (lbs.): " + this.Configuration.Cable.MaximumAllowableTension.ToString() + Environment.NewLine;
             text += "Maximum Allowable SWBP (lbs./ft.): " + this.MaxSWBP.ToString() + Environment.NewLine;
 
+            List<Step> steps = this.Steps;
             if (TensionRequired > Configuration.Cable.MaximumAllowableTension)
             {
                 text += "Danger - The tension required to perform this pull exceeds the maximum tension that can be safely applied. Redesign the pull." + Environment.NewLine;
@@ -529,7 +527,7 @@ namespace SafePull.Model
                 text += "Warning - The sidewall bearing pressure applied to this cable exceeds " + (Forms.PullDashboard.CurrentSetting.SafetyFactor * 100).ToString() + "% of the maximum that can be safely applied. Redesign the pull." + Environment.NewLine;
             }
 
-            foreach (Step step in this.Steps)
+            foreach (Step step in steps)
             {
                 text += step.GetText();
             }
@@ -587,8 +585,8 @@ namespace SafePull.Model
             xml += XML.Exporter.PrintXMLAttribute("Maximum Allowable Pulling Tension (lbs.)", this.Configuration.Cable.MaximumAllowableTension.ToString());
             xml += XML.Exporter.PrintXMLAttribute("Maximum Allowable SWBP (lbs./ft.)", this.MaxSWBP.ToString());
 
-            // These checks rely on totals from an earlier read of Steps. The loop below
-            // recalculates them but does not update the messages.
+            // Reading Steps recalculates the totals that these checks use.
+            List<Step> steps = this.Steps;
             if (TensionRequired > Configuration.Cable.MaximumAllowableTension)
             {
                 xml += XML.Exporter.WriteSingleLine("Danger - The tension required to perform this pull exceeds the maximum tension that can be safely applied. Redesign the pull.");
@@ -607,7 +605,7 @@ namespace SafePull.Model
                 xml += XML.Exporter.WriteSingleLine("Warning - The sidewall bearing pressure applied to this cable exceeds " + (Forms.PullDashboard.CurrentSetting.SafetyFactor * 100).ToString() + "% of the maximum that can be safely applied. Redesign the pull.");
             }
 
-            foreach (Step step in this.Steps)
+            foreach (Step step in steps)
             {
                 xml += step.GetXML();
             }

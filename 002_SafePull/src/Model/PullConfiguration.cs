@@ -322,9 +322,8 @@ namespace SafePull.Model
                 switch(CableLay)
                 {
                     case (byte)LAYS.CRADLE:
-                        // With X = 0.25 this gives 1/sqrt(0.75) = 1.155. X = 1 gives infinity and
-                        // X above 1 gives NaN.
-                        clr = (float) (Math.Round(1 / Math.Sqrt(1 - X), 3));
+                        // With X = 0.25 this gives 1 + 0.333 = 1.333.
+                        clr = (float) (Math.Round(1 + 4.0 / 3 * X, 3));
                         break;
                     case (byte)LAYS.DIAMOND:
                         // With X = 0.25 this gives 1 + 0.5 = 1.5.
