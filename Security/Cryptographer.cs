@@ -413,9 +413,9 @@ namespace Security
             byte[] IV = null;
             byte[] hashedPassphrase = ByteEncoding.GetBytes(BCryptHashPassphrase(passphrase));
             string securedHashedPassphrase = GenerateSecureString(ByteEncoding.GetString(hashedPassphrase), 
-                "PLACEHOLDER_SECRET_1", 1);
+                "PLACEHOLDER_SECRET_1", CurrentVersion);
             hashedPassphrase = ByteEncoding.GetBytes(securedHashedPassphrase);
-            byte[] fileversion = new byte[] { Convert.ToByte(1) };
+            byte[] fileversion = new byte[] { Convert.ToByte(CurrentVersion) };
             byte[] onlyOnePassphrase = new byte[1];
             byte[] numberOfBytesForHash = BitConverter.GetBytes(Convert.ToInt16(hashedPassphrase.Length));
             if (EncryptPayload(ByteEncoding.GetBytes(passphrase), ref IV, file, ref encrypted, CurrentVersion))
@@ -451,15 +451,15 @@ namespace Security
         /// <returns>true if successful</returns>
         public bool EncryptAndWriteToFile(string filepath, string[] keys, string payload)
         {
-            byte[] fileversion = new byte[] { Convert.ToByte(1) };
+            byte[] fileversion = new byte[] { Convert.ToByte(CurrentVersion) };
             byte[] encrypted = null;
             byte[] IV = null;
             byte[] hashedPassphrase = ByteEncoding.GetBytes(BCryptHashPassphrase(keys[0]));
             string securedHashedPassphrase = GenerateSecureString(ByteEncoding.GetString(hashedPassphrase), 
-                "PLACEHOLDER_SECRET_1", 1);           
+                "PLACEHOLDER_SECRET_1", CurrentVersion);           
             hashedPassphrase = ByteEncoding.GetBytes(securedHashedPassphrase);
             byte[] numberOfBytesForHash = BitConverter.GetBytes(Convert.ToInt16(hashedPassphrase.Length));
-            payload = GenerateSecureString(payload, "PLACEHOLDER_SECRET_2", 1);
+            payload = GenerateSecureString(payload, "PLACEHOLDER_SECRET_2", CurrentVersion);
             bool success = EncryptPayload(ByteEncoding.GetBytes(keys[0]), ref IV, ByteEncoding.GetBytes(payload), ref encrypted, CurrentVersion);
             byte[] twoFactorAuth = new byte[] { 0 };
             if (success && keys.Length > 1)
@@ -724,9 +724,9 @@ namespace Security
                     if (BCrypt.Net.BCrypt.Verify(keys[0], unsecuredHash))
                     {
 
-                        byte[] IV = new byte[16];
+                        byte[] IV = new byte[IVLength];
                         byte[] encrypted = new byte[fwriter.Length - (IV.Length + passwordHash.Length + twoByte.Length + 2)];
-                        fwriter.Read(IV, 0, 16);
+                        fwriter.Read(IV, 0, IVLength);
                         fwriter.Read(encrypted, 0, encrypted.Length);
                         if (keys.Length > 1)
                         {

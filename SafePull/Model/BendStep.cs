@@ -69,21 +69,21 @@ namespace SafePull.Model
             // because this is float division.
             float f = footage / 12.0f;
 
-            // Keys 2 and 3 share a formula. A key outside 1-5 leaves SWBP at its previous value.
-            // Case 1 with 2190 and f 3 gives 730.
+            // The key is the cable lay. Double and triplex share a formula. A key outside LAYS
+            // leaves SWBP at its previous value. Single with 2190 and f 3 gives 730.
             switch (sidewallKey)
             {
-                case 1:
+                case (byte)LAYS.SINGLE:
                     SWBP = CumulativeTension / f;
                     break;
-                case 2:
-                case 3:
+                case (byte)LAYS.DOUBLE:
+                case (byte)LAYS.TRIPLEX:
                     SWBP = (n * CumulativeTension) / (2 * f);
                     break;
-                case 4:
+                case (byte)LAYS.CRADLE:
                     SWBP = (3 * n - 2) * CumulativeTension / (3 * f);
                     break;
-                case 5:
+                case (byte)LAYS.DIAMOND:
                     SWBP = (n - 1) * (CumulativeTension / f);
                     break;
             }

@@ -162,10 +162,10 @@ namespace SafePull.Model
                 // The records are read again after the key swap, so every pull step is visited
                 // once, wherever it now sits.
                 Step step = new Step(this.Records[i]);
-                if (step.StepType == 1)
+                if (step.StepType == (byte)STEP_TYPE.PULL)
                 {
                     PullStep pullStep = new PullStep(step);
-                    // Only type 1 steps have their DeltaY negated, because running the path the
+                    // Only pull steps have their DeltaY negated, because running the path the
                     // other way reverses each rise or fall.
                     pullStep.DeltaY *= -1;
                     this.UpdateRecord(pullStep, false);
@@ -274,7 +274,7 @@ namespace SafePull.Model
                         // is the cumulative tension of the step before it. The first step starts
                         // from the reel back tension.
                         Step generictoAdd = new Step(this.Records[i]);
-                        if (generictoAdd.StepType == 2)
+                        if (generictoAdd.StepType == (byte)STEP_TYPE.BEND)
                         {
                             BendStep bendStep = new BendStep(generictoAdd);
                             // The bend calculation takes its inputs by position: reel back
@@ -415,8 +415,8 @@ namespace SafePull.Model
             // Cable Pull Config
             pdfDoc.Add(new Paragraph("Cable Bundle: " + this.Configuration.ShortHand()));
 
-            // The jam ratio line appears only for cable lay 4.
-            if (Configuration.CableLay == 4)
+            // The jam ratio line appears only for the cradle lay.
+            if (Configuration.CableLay == (byte)LAYS.CRADLE)
             {
                 pdfDoc.Add(new Paragraph("Jam Ratio: " + this.Configuration.JamRatio.ToString()));
             }
@@ -487,7 +487,7 @@ namespace SafePull.Model
             // Cable Pull Config
             text += "Cable Bundle: " + this.Configuration.ShortHand() + Environment.NewLine;
 
-            if (Configuration.CableLay == 4)
+            if (Configuration.CableLay == (byte)LAYS.CRADLE)
             {
                 text += "Jam Ratio: " + this.Configuration.JamRatio.ToString() + Environment.NewLine;
             }
@@ -564,7 +564,7 @@ namespace SafePull.Model
 
             xml += XML.Exporter.PrintXMLAttribute("Cable Bundle", this.Configuration.ShortHand());
 
-            if (Configuration.CableLay == 4)
+            if (Configuration.CableLay == (byte)LAYS.CRADLE)
             {
                 xml += XML.Exporter.PrintXMLAttribute("Jam Ratio", this.Configuration.JamRatio.ToString());
             }
