@@ -55,7 +55,7 @@ namespace SafePull
 
                     else
                     {
-                        ErrorDialog ed = new ErrorDialog("Export Failed", icon);
+                        new ErrorDialog("Export Failed", icon);
                     }
                 }
             }
@@ -159,7 +159,7 @@ namespace SafePull
 
                     if (!success)
                     {
-                        ErrorDialog ed = new ErrorDialog("Export Error", icon);
+                        new ErrorDialog("Export Error", icon);
                     }
 
                     if (success)

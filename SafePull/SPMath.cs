@@ -9,7 +9,7 @@ namespace SafePull
         /// </summary>
         public static float GetCSA(float diameter)
         {
-            return (float)(Math.PI * Math.Pow((double)(diameter / 2f), 2.0));
+            return (float)(Math.PI * Math.Pow(diameter / 2f, 2.0));
         }
     }
 }

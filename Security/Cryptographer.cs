@@ -718,7 +718,7 @@ namespace Security
                     byte[] twoByte = new byte[2];
                     fwriter.Read(twoByte, 0, 2);
                     short bytesInHash = BitConverter.ToInt16(twoByte, 0);
-                    byte[] passwordHash = new byte[(int)bytesInHash];
+                    byte[] passwordHash = new byte[bytesInHash];
                     fwriter.Read(passwordHash, 0, bytesInHash);
                     string unsecuredHash = DecodeSecureString(ByteEncoding.GetString(passwordHash), "PLACEHOLDER_SECRET_1", fileversion);
                     if (BCrypt.Net.BCrypt.Verify(keys[0], unsecuredHash))

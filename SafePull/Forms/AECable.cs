@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using FileManager;
 using SafePull.Model;
 
 namespace SafePull.Forms
@@ -19,8 +18,6 @@ namespace SafePull.Forms
         {
             InitializeComponent();
             this.Icon = PullDashboard.ProgramIcon;
-
-            List<Record> voltages = new List<Record>( PullDashboard.VoltageClassManager.RecordSet.GetRecords() );
 
             this.FormClosing += CheckUnsaved;
             this.Text = "Add Cable";
@@ -116,7 +113,7 @@ namespace SafePull.Forms
                 Cable = new Cable( record, _cableKey, cbActive.Checked );
 
                 //Send record to manager, check if update was ok
-                Debugger.DBG.PrintLine( PullDashboard.CableManager.RecordSet.UpdateRecord( (Record)Cable, true ).ToString() );
+                Debugger.DBG.PrintLine( PullDashboard.CableManager.RecordSet.UpdateRecord( Cable, true ).ToString() );
 
                 this.DialogResult = DialogResult.OK;
                 this.Close();

@@ -139,7 +139,7 @@ namespace SafePull.Model
         public void ReverseSteps(bool saveChanges)
         {
             // Reverse keys
-            int mid = (int)Math.Floor((double)((this.Records.Count - 1) / 2));
+            int mid = (this.Records.Count - 1) / 2;
             // Integer division already rounds down. With 5 steps (Count 6), mid is 2, so 1 swaps
             // with 5, 2 swaps with 4, and 3 stays put. With 4 steps, 1 swaps with 4 and 2 with 3.
             for (int i = 1; i <= mid; i++)
@@ -471,10 +471,8 @@ namespace SafePull.Model
         /// </summary>
         public string GetText()
         {
-            string text = "";
-
             // Software info
-            text = "SafePull, Version " + ProductRegistration.Licensing.ProductVersion.ToString();
+            string text = "SafePull, Version " + ProductRegistration.Licensing.ProductVersion.ToString();
             text += Environment.NewLine + "Copyright 2020, Raldevex Solutions";
             text += Environment.NewLine + "All Rights Reserved";
             text += Environment.NewLine + Environment.NewLine;

@@ -51,8 +51,7 @@ namespace SafePull.Model
             }
             catch (Exception)
             {
-                ErrorDialog dialog = new ErrorDialog("Initialization Failure", Forms.PullDashboard.ProgramIcon);
-                return;
+                new ErrorDialog("Initialization Failure", Forms.PullDashboard.ProgramIcon);
             }
         }
 

@@ -98,14 +98,14 @@ namespace SafePull.Model
             // tension below.
             float COF = param[1];
             float tcumulative = param[2];
-            DBG.PrintLine("dy: " + DeltaY + "");
+            DBG.PrintLine("dy: " + DeltaY);
             if (DeltaY != 0)//pull on angle
             {
-                DBG.PrintLine("dy: " + DeltaY + "" + ", " + "length: " + PullLength + "");
+                DBG.PrintLine("dy: " + DeltaY + ", length: " + PullLength);
                 // Rise over length. Math.Abs on the short yields an int, and the float divisor
                 // keeps the division fractional.
-                float x = (float) (Math.Abs(DeltaY) / (float)PullLength);//percent slope as relation
-                DBG.PrintLine("x: " + x + "");
+                float x = Math.Abs(DeltaY) / (float)PullLength;//percent slope as relation
+                DBG.PrintLine("x: " + x);
                 
                 // atan(x / sqrt(1 - x^2)) equals asin(x), so PullLength is the slope length. For
                 // example, dy 30 over 50 gives x = 0.6 and theta = 0.6435 rad. A |dy| larger than
