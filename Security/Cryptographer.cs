@@ -549,12 +549,12 @@ namespace Security
             bool ret = false;
             try
             {
-                using (FileStream fwriter = new FileStream(filepath, FileMode.Open, FileAccess.Read))
+                using (FileStream freader = new FileStream(filepath, FileMode.Open, FileAccess.Read))
                 {
                     byte[] fv = new byte[1];
-                    fwriter.Read(fv, 0, 1);
+                    freader.Read(fv, 0, 1);
                     byte[] u2fa = new byte[1];
-                    fwriter.Read(u2fa, 0, 1);
+                    freader.Read(u2fa, 0, 1);
                     ret = (u2fa[0] == 1);
                 }
             }
@@ -617,10 +617,10 @@ namespace Security
             int fileversion;
             try
             {
-                using (FileStream fwriter = new FileStream(filepath, FileMode.Open, FileAccess.Read))
+                using (FileStream freader = new FileStream(filepath, FileMode.Open, FileAccess.Read))
                 {
                     byte[] fv = new byte[1];
-                    fwriter.Read(fv, 0, 1);
+                    freader.Read(fv, 0, 1);
                     fileversion = Convert.ToInt32(fv[0]);
                 }
             }
@@ -708,26 +708,26 @@ namespace Security
             bool success = true;
             try
             {
-                using (FileStream fwriter = new FileStream(filepath, FileMode.Open, FileAccess.Read))
+                using (FileStream freader = new FileStream(filepath, FileMode.Open, FileAccess.Read))
                 {
                     byte[] lversion = new byte[1];
-                    fwriter.Read(lversion, 0, 1);
+                    freader.Read(lversion, 0, 1);
                     int fileversion = Convert.ToInt32(lversion[0]);
                     byte[] twoFactor = new byte[1];
-                    fwriter.Read(twoFactor, 0, 1);
+                    freader.Read(twoFactor, 0, 1);
                     byte[] twoByte = new byte[2];
-                    fwriter.Read(twoByte, 0, 2);
+                    freader.Read(twoByte, 0, 2);
                     short bytesInHash = BitConverter.ToInt16(twoByte, 0);
                     byte[] passwordHash = new byte[bytesInHash];
-                    fwriter.Read(passwordHash, 0, bytesInHash);
+                    freader.Read(passwordHash, 0, bytesInHash);
                     string unsecuredHash = DecodeSecureString(ByteEncoding.GetString(passwordHash), "PLACEHOLDER_SECRET_1", fileversion);
                     if (BCrypt.Net.BCrypt.Verify(keys[0], unsecuredHash))
                     {
 
                         byte[] IV = new byte[IVLength];
-                        byte[] encrypted = new byte[fwriter.Length - (IV.Length + passwordHash.Length + twoByte.Length + 2)];
-                        fwriter.Read(IV, 0, IVLength);
-                        fwriter.Read(encrypted, 0, encrypted.Length);
+                        byte[] encrypted = new byte[freader.Length - (IV.Length + passwordHash.Length + twoByte.Length + 2)];
+                        freader.Read(IV, 0, IVLength);
+                        freader.Read(encrypted, 0, encrypted.Length);
                         if (keys.Length > 1)
                         {
                             success = DecryptPayload(encrypted, ByteEncoding.GetBytes(keys[1]), IV, ref output, fileversion);
@@ -797,21 +797,21 @@ namespace Security
                     break;
                 case 1:
                     {
-                        List<byte> ltk = new List<byte>(key);
-                        int ib = 0;
-                        int ib2 = numberOfBytesToAppend % 7;
+                        List<byte> extendedKey = new List<byte>(key);
+                        int firstBit = 0;
+                        int secondBit = numberOfBytesToAppend % 7;
                         for (int i = 0; i < numberOfBytesToAppend; i++)
                         {
-                            BitArray bits = new BitArray(new byte[] { ltk[i] });
-                            bits[ib] = !bits[ib];
-                            bits[ib2] = !bits[ib2];
-                            byte[] dec = new byte[1];
-                            bits.CopyTo(dec, 0);
-                            ib = ib == 7 ? 0 : ib + 1;
-                            ib2 = ib2 == 0 ? 7 : ib2 - 1;
-                            ltk.Add(dec[0]);
+                            BitArray bits = new BitArray(new byte[] { extendedKey[i] });
+                            bits[firstBit] = !bits[firstBit];
+                            bits[secondBit] = !bits[secondBit];
+                            byte[] flipped = new byte[1];
+                            bits.CopyTo(flipped, 0);
+                            firstBit = firstBit == 7 ? 0 : firstBit + 1;
+                            secondBit = secondBit == 0 ? 7 : secondBit - 1;
+                            extendedKey.Add(flipped[0]);
                         }
-                        key = ltk.ToArray();
+                        key = extendedKey.ToArray();
                         break;
                     }
 
@@ -824,10 +824,10 @@ namespace Security
         /// <param name="decrypted">the buffer to trim</param>
         private static void TrimTrailingNullBytes(ref byte[] decrypted)
         {
-            int writePathIndex = decrypted.Length - 1;
-            while (writePathIndex >= 0 && decrypted[writePathIndex] == 0)
-                writePathIndex--;
-            byte[] trimmed = new byte[writePathIndex + 1];
+            int lastIndex = decrypted.Length - 1;
+            while (lastIndex >= 0 && decrypted[lastIndex] == 0)
+                lastIndex--;
+            byte[] trimmed = new byte[lastIndex + 1];
             Array.Copy(decrypted, trimmed, trimmed.Length);
             decrypted = trimmed; //update original reference
         }

@@ -50,7 +50,8 @@ namespace SafePull.Model
         }
 
         /// <summary>
-        /// param holds, in order: tension entering the bend, n, footage and the sidewall key.
+        /// param holds, in order: tension entering the bend, n, the inner bending radius in inches
+        /// and the sidewall key.
         /// CumulativeTension becomes the tension leaving the bend and StepTension the increase.
         /// With 1000 in and a 2.19 multiplier: 2190 cumulative, 1190 step.
         /// </summary>
@@ -58,16 +59,16 @@ namespace SafePull.Model
         {
             float endSide = param[0];
             float n = param[1];
-            float footage = param[2];
+            float bendingRadius = param[2];
             byte sidewallKey = (byte)param[3];
 
             StepTension = (float)Math.Abs(Math.Round((endSide * BendAngleMultiplier), 2));
             CumulativeTension = StepTension;
             StepTension = StepTension - endSide;
 
-            // Footage divided by 12; 36 gives 3. Zero gives infinity, or NaN at zero tension,
+            // The radius in feet; 36 gives 3. Zero gives infinity, or NaN at zero tension,
             // because this is float division.
-            float f = footage / 12.0f;
+            float f = bendingRadius / 12.0f;
 
             // The key is the cable lay. Double and triplex share a formula. A key outside LAYS
             // leaves SWBP at its previous value. Single with 2190 and f 3 gives 730.

@@ -86,17 +86,17 @@ namespace SafePull.Model
         /// <summary>
         /// overridden for the calculate tension method
         /// </summary>
-        /// <param name="param">cable weight, coefficient and cumulative tension</param>
+        /// <param name="param">wall clearance factor, bundle weight and cumulative tension</param>
         public override void CalculateTension(float[] param)//overrides the calculate tension method
         {
             //calculate the resultant tension of the step
             SWBP = 0;
-            // param must hold at least three values: cable weight, a COF factor, and the
-            // cumulative tension entering this step.
-            float cw = param[0];
-            // This factor and the step's own CoefficientOfFriction both multiply into every
-            // tension below.
-            float COF = param[1];
+            // param must hold at least three values: the wall clearance factor, the bundle weight,
+            // and the cumulative tension entering this step.
+            float wcf = param[0];
+            // The weight, this factor and the step's own CoefficientOfFriction all multiply into
+            // every tension below.
+            float weight = param[1];
             float tcumulative = param[2];
             DBG.PrintLine("dy: " + DeltaY);
             if (DeltaY != 0)//pull on angle
@@ -116,7 +116,7 @@ namespace SafePull.Model
                 {
                     // Example: weight 2, factor 1, COF 0.5, dy -30, length 50 gives 100*(0.6 -
                     // 0.4) = 20.
-                    StepTension = (float)Math.Round(COF * cw * PullLength * (Math.Sin(theta) - CoefficientOfFriction * Math.Cos(theta)), 2);
+                    StepTension = (float)Math.Round(weight * wcf * PullLength * (Math.Sin(theta) - CoefficientOfFriction * Math.Cos(theta)), 2);
                     // Cumulative is reduced by the positive value before the sign flip below.
                     CumulativeTension = (float) Math.Round(tcumulative - StepTension, 2);
                     // Stored step tension becomes -20 in the example, matching the change in
@@ -126,14 +126,14 @@ namespace SafePull.Model
                 else
                 {
                     // Same example with dy +30 gives 100*(0.6 + 0.4) = 100 added to cumulative.
-                    StepTension = (float)Math.Round(COF * cw * PullLength * (Math.Sin(theta) + CoefficientOfFriction * Math.Cos(theta)), 2);
+                    StepTension = (float)Math.Round(weight * wcf * PullLength * (Math.Sin(theta) + CoefficientOfFriction * Math.Cos(theta)), 2);
                     CumulativeTension = (float)Math.Round(tcumulative + StepTension, 2);
                 }
             }
             else//flat pull
             {
                 // Level run: weight 2, factor 1, COF 0.5, length 50 gives 50.
-                StepTension = (float) Math.Round(COF * cw * PullLength * CoefficientOfFriction, 2);
+                StepTension = (float) Math.Round(weight * wcf * PullLength * CoefficientOfFriction, 2);
                 CumulativeTension = (float) Math.Round(tcumulative + StepTension, 2);
             }
         }
@@ -144,13 +144,13 @@ namespace SafePull.Model
         {
             // Exports the unrounded float text, unlike the whole-number columns in
             // StepDescription.
-            string TREETAB = Exporter.PrintXMLAttribute("Length (ft.)", PullLength.ToString())
+            string pullAttributes = Exporter.PrintXMLAttribute("Length (ft.)", PullLength.ToString())
                 + Exporter.PrintXMLAttribute("Delta Y (ft.)", DeltaY.ToString())
                 + Exporter.PrintXMLAttribute("Step Tension (lbs.)", StepTension.ToString())
                 + Exporter.PrintXMLAttribute("Cumulative Tension (lbs.)", CumulativeTension.ToString());
 
             // Base attributes come first, then the pull attributes.
-            return base.GetXML() + TREETAB;
+            return base.GetXML() + pullAttributes;
         }
 
         public override Table GetPDFTable()

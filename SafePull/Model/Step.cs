@@ -150,13 +150,13 @@ namespace SafePull.Model
         /// </summary>
         public virtual string GetXML()
         {
-            string TREETAB = Exporter.WriteSingleLine("");
-            TREETAB += Exporter.PrintXMLAttribute("Step", RecordKey.ToString());
-            TREETAB += Exporter.PrintXMLAttribute("Type", StepType == (byte)STEP_TYPE.BEND ? "Bend" : "Pull");
-            TREETAB += Exporter.PrintXMLAttribute("Description", Description);
-            TREETAB += Exporter.PrintXMLAttribute("COF", CoefficientOfFriction.ToString());
+            string xml = Exporter.WriteSingleLine("");
+            xml += Exporter.PrintXMLAttribute("Step", RecordKey.ToString());
+            xml += Exporter.PrintXMLAttribute("Type", StepType == (byte)STEP_TYPE.BEND ? "Bend" : "Pull");
+            xml += Exporter.PrintXMLAttribute("Description", Description);
+            xml += Exporter.PrintXMLAttribute("COF", CoefficientOfFriction.ToString());
 
-            return TREETAB;
+            return xml;
         }
         /// <summary>
         /// formal text output, overload first
