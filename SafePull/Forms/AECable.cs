@@ -41,7 +41,7 @@ namespace SafePull.Forms
             tbDescriptor.Text = toEdit.Descriptor;
             tbNumConductors.Text = toEdit.NumberOfConductors.ToString();
             tbCableSize.Text = _selectedSize.TradeSize;
-            tbVoltage.Text = ( (VoltageClass)PullDashboard.VoltageClassManager.GetBaseRecord( toEdit.VoltageKey ) ).Voltage;
+            tbVoltage.Text = _selectedVoltage.Voltage;
             cbActive.Checked = toEdit.Active;
             tbOD.Text = toEdit.OuterDiameter.ToString();
             tbSpecification.Text = toEdit.Specification;

@@ -38,8 +38,8 @@ namespace SafePull.Model
         public Material(string materialName, float stressConstant, bool active, int recordKey) : base(recordKey)
         {
             this.MaterialName = materialName;
-            this.StressConstant  = stressConstant;
-            this. Active = active;
+            this.StressConstant = stressConstant;
+            this.Active = active;
         }
 
         public override List<string> ToStringList()
